@@ -1,11 +1,15 @@
 NGINX = nginx -p $(CURDIR)/ -c nginx.conf
 MONO = fastcgi-mono-server4 /applications=/:$(CURDIR)/src/ /socket=tcp:127.0.0.1:9000
 
-all: src/bin/FTWebControl.dll src/JS/jquery.min.js
+all: src/bin/FTWebControl.dll src/bin/Stubs.dll src/JS/jquery.min.js
 
 src/bin/FTWebControl.dll: stubs/FTWebControl.cs
 	mkdir -p src/bin
 	mcs -t:library -r:System.Web -out:$@ $^
+
+src/bin/Stubs.dll: stubs/AuthServer.cs
+	mkdir -p src/bin
+	mcs -t:library -out:$@ $^
 
 src/JS/jquery.min.js: node_modules/jquery/dist/jquery.min.js
 	cp $< $@

@@ -2,15 +2,50 @@ using System;
 
 public partial class clsOrderEntry : FT.BasePage
 {
-    protected string strCSS = "", strOtpMsg, strCipherOtpMsg, strOtpCaption, strSyncMsg, strSyncOtpCaption, strExAllowed;
+    protected string strCSS = "", strOtpMsg = "Please enter OTP received on your registered Mobile/e-mail to complete the second level authentication.",
+        strCipherOtpMsg, strOtpCaption = "OTP:", strSyncMsg = "to synchronize your token.", strSyncOtpCaption = "Next OTP:", strExAllowed;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        btnAuthenticate.Text = "Authenticate";
+        if (!IsPostBack && Session["SecondLevelAuth"] == null)
+            AuthServer.SendOtp();
+    }
+
+    protected void Page_PreRender(object sender, EventArgs e)
+    {
+        bool auth = Session["SecondLevelAuth"] != null;
+        divSecondLevelAuth.Visible = !auth;
+        divSecondLevelAuth.Style.Clear();
+        divAuthSubmit.Style.Clear();
+        divGenPTN.Style.Clear();
+        lookupDiv.Visible = divOEntry.Visible = divConfirmOE.Visible = divSubmit.Visible = divModify.Visible = divConfirm.Visible = divBanned.Visible = auth;
+    }
 
     protected void btnBannedConfirm_Click(object sender, EventArgs e) { }
 
     protected void btnBannedCancel_Click(object sender, EventArgs e) { }
 
-    protected void hylSync_Click(object sender, EventArgs e) { }
+    protected void hylSync_Click(object sender, EventArgs e)
+    {
+        divSync.Style.Clear();
+        divSynch.Visible = false;
+        hidAction.Value = "SYNC";
+    }
 
-    protected void btnAuthenticate_Click(object sender, EventArgs e) { }
+    protected void btnAuthenticate_Click(object sender, EventArgs e)
+    {
+        if (txtOtp1.Value == "")
+            lblErrMsg.Text = "Please enter OTP.";
+        else if (hidAction.Value == "SYNC" ? AuthServer.Sync(txtOtp1.Value, txtOtp2.Value) : AuthServer.Check(txtOtp1.Value))
+            Session["SecondLevelAuth"] = true;
+        else
+            lblErrMsg.Text = "Invalid OTP";
+    }
 
-    protected void hpGenerateCipher_Click(object sender, EventArgs e) { }
+    protected void hpGenerateCipher_Click(object sender, EventArgs e)
+    {
+        AuthServer.SendOtp();
+        strCipherOtpMsg = "A new OTP has been sent.";
+    }
 }
