@@ -27,11 +27,31 @@ async function open(query = '') {
   return { page, res: result, otp };
 }
 
+const postBack = (page, button) => Promise.all([page.waitForEvent('load'), page.click(button)]);
+
 async function authenticate(page, otp, otp2) {
   await page.fill('#txtOtp1', otp);
   if (otp2) await page.fill('#txtOtp2', otp2);
-  await page.click('#btnAuthenticate');
+  await postBack(page, '#btnAuthenticate');
 }
+
+async function login(query) {
+  const { page, otp } = await open(query);
+  await authenticate(page, otp);
+  return page;
+}
+
+const field = id => `[id$=_${id}]`;
+const value = (page, id) => page.inputValue(field(id));
+const options = (page, id) => page.$$eval(field(id) + ' option', os => os.map(o => o.value));
+
+async function fill(page, fields) {
+  for (const [id, v] of Object.entries(fields))
+    await (id.startsWith('txt') ? page.fill(field(id), v) : page.selectOption(field(id), v));
+}
+
+const OPTION = { DDLMarket: 'NFO', DDLInstrument: 'OPTIDX', txtSymbol: 'NIFTY', txtExpDate: '30DEC2026', txtStrkPrice: '24000',
+  ddlOptType: 'CE', ddlOrdType: 'SL', txtQtyLot: '50', txtPrice: '120', txtTrigPrice: '119' };
 
 test('the page opens', async () => {
   const { page, res } = await open();
@@ -55,7 +75,7 @@ test('second level authentication', async () => {
 
 test('Generate Cipher sends a new OTP in place of the last', async () => {
   const { page, otp } = await open();
-  const sent = await newOtp(() => page.click('#hpGenerateCipher'));
+  const sent = await newOtp(() => postBack(page, '#hpGenerateCipher'));
   assert.match(await page.textContent('#divSecondLevelAuth'), /A new OTP has been sent/);
   await authenticate(page, otp);
   assert.equal(await page.textContent('#lblErrMsg'), 'Invalid OTP');
@@ -65,9 +85,48 @@ test('Generate Cipher sends a new OTP in place of the last', async () => {
 
 test('two consecutive OTPs synchronize the token', async () => {
   const { page, otp } = await open();
-  const next = await newOtp(() => page.click('#hpGenerateCipher'));
-  await page.click('#hylSync');
+  const next = await newOtp(() => postBack(page, '#hpGenerateCipher'));
+  await postBack(page, '#hylSync');
   assert.ok(await page.isHidden('#divSynch'));
   await authenticate(page, otp, next.otp);
   assert.ok(await page.isVisible('#btnSubmit'));
+});
+
+test('the exchange list is the allowed exchanges and the instrument list follows it', async () => {
+  const page = await login();
+  assert.deepEqual(await options(page, 'DDLMarket'), ['NSE', 'BSE', 'NFO']);
+  assert.deepEqual(await options(page, 'DDLInstrument'), ['EQ']);
+  await page.selectOption(field('DDLMarket'), 'NFO');
+  assert.deepEqual(await options(page, 'DDLInstrument'), ['FUTIDX', 'FUTSTK', 'OPTIDX', 'OPTSTK']);
+});
+
+test('Submit shows the first rule that the order breaks and stays', async () => {
+  const page = await login();
+  await fill(page, OPTION);
+  for (const [broken, message] of [[{ txtSymbol: '' }, 'Please enter Symbol.'], [{ txtQtyLot: '1.5' }, 'Please enter a valid Qty./Lot.'],
+    [{ txtQtyLot: '0' }, 'Please enter a valid Qty./Lot.'], [{ txtPrice: '' }, 'Please enter Price.'], [{ txtTrigPrice: '' }, 'Please enter Trig.Price.'],
+    [{ txtExpDate: '' }, 'Please enter Exp. Date.'], [{ txtStrkPrice: '' }, 'Please enter Str. Price.'], [{ ddlOptType: '' }, 'Please select Opt. Type.']]) {
+    await fill(page, broken);
+    await page.click('#btnSubmit');
+    assert.equal(await page.textContent('#lblErrMsg'), message);
+    assert.ok(await page.isVisible('#btnSubmit'));
+    await fill(page, OPTION);
+  }
+});
+
+test('a good order is confirmed without its empty rows; Cancel goes back, Clear empties', async () => {
+  const page = await login();
+  await fill(page, { ...OPTION, ddlOrdType: 'MARKET', txtPrice: '', txtTrigPrice: '' });
+  await page.click('#btnSubmit');
+  assert.ok(await page.isHidden('#divOEntry'));
+  assert.equal(await page.textContent('#lblExchange'), 'NFO');
+  assert.equal(await page.textContent('#lblStrkPrice'), '24000');
+  assert.equal(await page.textContent('#lblOrdType'), 'MARKET');
+  assert.ok(await page.isHidden('#trPrice'));
+  await page.click('#btnCancel');
+  assert.ok(await page.isHidden('#divConfirm'));
+  assert.equal(await value(page, 'txtSymbol'), 'NIFTY');
+  await page.click('#btnClear');
+  assert.equal(await value(page, 'txtSymbol'), '');
+  assert.equal(await value(page, 'DDLMarket'), 'NSE');
 });

@@ -3,7 +3,7 @@ using System;
 public partial class clsOrderEntry : FT.BasePage
 {
     protected string strCSS = "", strOtpMsg = "Please enter OTP received on your registered Mobile/e-mail to complete the second level authentication.",
-        strCipherOtpMsg, strOtpCaption = "OTP:", strSyncMsg = "to synchronize your token.", strSyncOtpCaption = "Next OTP:", strExAllowed;
+        strCipherOtpMsg, strOtpCaption = "OTP:", strSyncMsg = "to synchronize your token.", strSyncOtpCaption = "Next OTP:", strExAllowed = FT.GenericBL.ConfigManager.EX_ALLOWED;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -14,12 +14,15 @@ public partial class clsOrderEntry : FT.BasePage
 
     protected void Page_PreRender(object sender, EventArgs e)
     {
-        bool auth = Session["SecondLevelAuth"] != null;
+        bool auth = Session["SecondLevelAuth"] != null, modify = Request.QueryString["OrdNo"] != null;
         divSecondLevelAuth.Visible = !auth;
         divSecondLevelAuth.Style.Clear();
         divAuthSubmit.Style.Clear();
         divGenPTN.Style.Clear();
-        lookupDiv.Visible = divOEntry.Visible = divConfirmOE.Visible = divSubmit.Visible = divModify.Visible = divConfirm.Visible = divBanned.Visible = auth;
+        lookupDiv.Visible = divOEntry.Visible = divConfirmOE.Visible = divConfirm.Visible = divBanned.Visible = auth;
+        divSubmit.Visible = auth && !modify;
+        divModify.Visible = auth && modify;
+        divConfirmOE.Style["display"] = divConfirm.Style["display"] = "none";
     }
 
     protected void btnBannedConfirm_Click(object sender, EventArgs e) { }
