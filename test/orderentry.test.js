@@ -88,6 +88,8 @@ test('two consecutive OTPs synchronize the token', async () => {
   const next = await newOtp(() => postBack(page, '#hpGenerateCipher'));
   await postBack(page, '#hylSync');
   assert.ok(await page.isHidden('#divSynch'));
+  await authenticate(page, next.otp, otp);
+  assert.equal(await page.textContent('#lblErrMsg'), 'Invalid OTP');
   await authenticate(page, otp, next.otp);
   assert.ok(await page.isVisible('#btnSubmit'));
 });

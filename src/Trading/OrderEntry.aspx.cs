@@ -19,6 +19,9 @@ public partial class clsOrderEntry : FT.BasePage
         divSecondLevelAuth.Style.Clear();
         divAuthSubmit.Style.Clear();
         divGenPTN.Style.Clear();
+        divSynch.Visible = hidAction.Value != "SYNC";
+        if (!divSynch.Visible)
+            divSync.Style.Clear();
         lookupDiv.Visible = divOEntry.Visible = divConfirmOE.Visible = divConfirm.Visible = divBanned.Visible = auth;
         divSubmit.Visible = auth && !modify;
         divModify.Visible = auth && modify;
@@ -31,8 +34,6 @@ public partial class clsOrderEntry : FT.BasePage
 
     protected void hylSync_Click(object sender, EventArgs e)
     {
-        divSync.Style.Clear();
-        divSynch.Visible = false;
         hidAction.Value = "SYNC";
     }
 
