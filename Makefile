@@ -7,9 +7,9 @@ src/bin/FTWebControl.dll: stubs/FTWebControl.cs
 	mkdir -p src/bin
 	mcs -t:library -r:System.Web -out:$@ $^
 
-src/bin/Stubs.dll: stubs/AuthServer.cs
+src/bin/Stubs.dll: stubs/AuthServer.cs stubs/OrderServer.cs
 	mkdir -p src/bin
-	mcs -t:library -out:$@ $^
+	mcs -t:library -r:System.Web -r:System.Configuration -out:$@ $^
 
 src/JS/jquery.min.js: node_modules/jquery/dist/jquery.min.js
 	cp $< $@

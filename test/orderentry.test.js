@@ -132,3 +132,49 @@ test('a good order is confirmed without its empty rows; Cancel goes back, Clear 
   assert.equal(await value(page, 'txtSymbol'), '');
   assert.equal(await value(page, 'DDLMarket'), 'NSE');
 });
+
+const EQUITY = { txtSymbol: 'INFY', txtQtyLot: '10', txtPrice: '1500' };
+
+async function send(page, fields) {
+  await fill(page, fields);
+  await page.click('#btnSubmit, #btnModify');
+  await postBack(page, '#btnConfirm');
+  return page.textContent('#lblErrMsg');
+}
+
+test('Confirm places the order and shows its number, the form ready for the next', async () => {
+  const page = await login();
+  assert.match(await send(page, EQUITY), /^Order No\. \d+ placed\.$/);
+  assert.ok(await page.isVisible('#btnSubmit'));
+});
+
+test('a banned scrip is held back: Cancel sends nothing, Confirm places it', async () => {
+  const page = await login();
+  const placed = Number((await send(page, EQUITY)).match(/\d+/));
+  assert.equal(await send(page, { txtSymbol: 'IDEA' }), 'The scrip is in ban period. Confirm to send the order.');
+  assert.ok(await page.isVisible('#divBanned'));
+  assert.equal(await value(page, 'txtSymbol'), 'IDEA');
+  await postBack(page, '#btnBannedCancel');
+  assert.equal(await page.textContent('#lblErrMsg'), 'Order not sent.');
+  assert.ok(await page.isHidden('#divBanned'));
+  await send(page, {});
+  await postBack(page, '#btnBannedConfirm');
+  assert.equal(await page.textContent('#lblErrMsg'), `Order No. ${placed + 1} placed.`);
+});
+
+test('an order opened by its number is modified', async () => {
+  const page = await login();
+  const ordNo = (await send(page, { ...OPTION, txtSymbol: 'BANKNIFTY' })).match(/\d+/)[0];
+  await page.goto(`${URL}?OrdNo=${ordNo}`);
+  assert.ok(await page.isHidden('#btnSubmit'));
+  assert.equal(await value(page, 'DDLInstrument'), 'OPTIDX');
+  assert.equal(await send(page, { txtQtyLot: '75' }), `Order No. ${ordNo} modified.`);
+  await page.goto(`${URL}?OrdNo=${ordNo}`);
+  assert.equal(await value(page, 'txtQtyLot'), '75');
+  assert.equal(await value(page, 'txtSymbol'), 'BANKNIFTY');
+});
+
+test('an unknown order number says that the order was not found', async () => {
+  const page = await login('?OrdNo=999999');
+  assert.equal(await page.textContent('#lblErrMsg'), 'Order No. 999999 not found.');
+});

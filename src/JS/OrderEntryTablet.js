@@ -44,6 +44,14 @@ function CancelOrderClick() {
     return false;
 }
 
+// Puts the order, each field of the form, into one order string that btnConfirm posts back.
+function SendOrderString() {
+    var order = {};
+    $(OE_FIELDS).each(function () { order[this.id.replace(/.*_/, '')] = $(this).val(); });
+    $('#hidOrder').val($.param(order));
+    return true;
+}
+
 function ClearOrder() {
     $(OE_FIELDS).filter('input').val('').end().filter('select').prop('selectedIndex', 0).trigger('change');
     $('#lblErrMsg').text('');

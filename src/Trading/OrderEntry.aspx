@@ -35,6 +35,7 @@
     <form id="frmMOE" runat="server">
     <input id="hidSelToken" type="hidden" runat="server" />
     <input id="hidSelSegId" type="hidden" runat="server" />
+    <input id="hidOrder" type="hidden" runat="server" />
     <input type="hidden" runat="server" id="hidPageName" value="OrderEntryTablet" />
     
     <uc3:HeaderMUC ID="HUC" runat="server" Visible="false" />
@@ -213,7 +214,7 @@
                     <div id="divConfirm" runat="server" class="belowbuttons taC">
                         <p>
                             <FT:FTWebButton runat="server" ID="btnConfirm" 
-                                Text="Confirm" OnClientClick="javascript:return SendOrderString();" 
+                                Text="Confirm" onclick="btnConfirm_Click" OnClientClick="javascript:return SendOrderString();" 
                                 CssClass="btn1">
                             </FT:FTWebButton>
                             <FT:FTWebButton runat="server" 

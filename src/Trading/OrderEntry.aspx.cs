@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Specialized;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
 
 public partial class clsOrderEntry : FT.BasePage
 {
@@ -26,11 +30,50 @@ public partial class clsOrderEntry : FT.BasePage
         divSubmit.Visible = auth && !modify;
         divModify.Visible = auth && modify;
         divConfirmOE.Style["display"] = divConfirm.Style["display"] = "none";
+        divBanned.Attributes["style"] = lblErrMsg.Text == OrderServer.BanPeriod ? "" : "display:none;";
+        string order = hidOrder.Value != "" ? hidOrder.Value : OrderServer.Get(OrdNo);
+        if (auth && order != null)
+            FillForm(order);
+        else if (auth && modify)
+            lblErrMsg.Text = string.Format(OrderServer.NotFound, OrdNo);
     }
 
-    protected void btnBannedConfirm_Click(object sender, EventArgs e) { }
+    int OrdNo
+    {
+        get { int ordNo; int.TryParse(Request.QueryString["OrdNo"], out ordNo); return ordNo; }
+    }
 
-    protected void btnBannedCancel_Click(object sender, EventArgs e) { }
+    // Fills the lookup and the form with the fields of an order string.
+    void FillForm(string order)
+    {
+        NameValueCollection fields = HttpUtility.ParseQueryString(order);
+        foreach (Control uc in new Control[] { LookupUC, OEUC })
+            foreach (Control c in uc.Controls)
+            {
+                HtmlSelect list = c as HtmlSelect;
+                if (list != null && list.Items.FindByValue(fields[c.ID]) == null)
+                    list.Items.Add(fields[c.ID]);
+                if (list != null)
+                    list.Value = fields[c.ID];
+                else if (c is HtmlInputControl)
+                    ((HtmlInputControl)c).Value = fields[c.ID];
+            }
+    }
+
+    protected void btnConfirm_Click(object sender, EventArgs e)
+    {
+        lblErrMsg.Text = OrderServer.Send(hidOrder.Value, OrdNo, false);
+    }
+
+    protected void btnBannedConfirm_Click(object sender, EventArgs e)
+    {
+        lblErrMsg.Text = OrderServer.Send(hidOrder.Value, OrdNo, true);
+    }
+
+    protected void btnBannedCancel_Click(object sender, EventArgs e)
+    {
+        lblErrMsg.Text = "Order not sent.";
+    }
 
     protected void hylSync_Click(object sender, EventArgs e)
     {
