@@ -17,7 +17,10 @@ const otps = () => fs.readFileSync('server.log', 'utf8').match(/(?<=OTP: )\d+/g)
 async function newOtp(step) {
   const sent = otps().length;
   const result = await step();
-  while (otps().length === sent) await new Promise(r => setTimeout(r, 100));
+  for (let i = 0; otps().length === sent; i++) {
+    assert.ok(i < 300, 'no OTP was sent');
+    await new Promise(r => setTimeout(r, 100));
+  }
   return { result, otp: otps().at(-1) };
 }
 
@@ -69,6 +72,7 @@ test('second level authentication', async () => {
   assert.equal(await page.textContent('#lblErrMsg'), 'Invalid OTP');
   assert.ok(await page.isVisible('#divSecondLevelAuth'));
   await authenticate(page, otp);
+  assert.equal(await page.textContent('#lblErrMsg'), '');
   assert.ok(await page.isHidden('#divSecondLevelAuth'));
   assert.ok(await page.isVisible('#btnSubmit'));
 });

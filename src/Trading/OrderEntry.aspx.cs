@@ -12,6 +12,7 @@ public partial class clsOrderEntry : FT.BasePage
     protected void Page_Load(object sender, EventArgs e)
     {
         btnAuthenticate.Text = "Authenticate";
+        lblErrMsg.Text = "";
         if (!IsPostBack && Session["SecondLevelAuth"] == null)
             AuthServer.SendOtp();
     }
