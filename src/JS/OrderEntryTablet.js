@@ -1,4 +1,4 @@
-var OE_FIELDS = '#divLookup :input, #divOEntry :input';
+var OE_FIELDS = '#divLookup :input, #divOEntry :input', OE_FORM = '#lookupDiv, #divOEntry, #divSubmit, #divModify';
 
 function Field(id) {
     return $('#LookupUC_' + id + ', #OEUC_' + id).val();
@@ -28,7 +28,7 @@ function SubmitOrder() {
             var value = $(this).val();
             $('#lbl' + this.id.replace(/.*_(txt|ddl|DDL)/, '').replace('Market', 'Exchange')).text(value).parent().toggle(value != '');
         });
-        $('#lookupDiv, #divOEntry, #divSubmit, #divModify').hide();
+        $(OE_FORM).hide();
         $('#divConfirmOE, #divConfirm').show();
     }
     return false;
@@ -40,7 +40,7 @@ function ModifyOrder() {
 
 function CancelOrderClick() {
     $('#divConfirmOE, #divConfirm').hide();
-    $('#lookupDiv, #divOEntry, #divSubmit, #divModify').show();
+    $(OE_FORM).show();
     return false;
 }
 

@@ -52,10 +52,12 @@ public partial class clsOrderEntry : FT.BasePage
             foreach (Control c in uc.Controls)
             {
                 HtmlSelect list = c as HtmlSelect;
-                if (list != null && list.Items.FindByValue(fields[c.ID]) == null)
-                    list.Items.Add(fields[c.ID]);
                 if (list != null)
+                {
+                    if (list.Items.FindByValue(fields[c.ID]) == null)
+                        list.Items.Add(fields[c.ID]);
                     list.Value = fields[c.ID];
+                }
                 else if (c is HtmlInputControl)
                     ((HtmlInputControl)c).Value = fields[c.ID];
             }
