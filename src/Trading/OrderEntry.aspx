@@ -14,7 +14,7 @@
 <html xmlns="http://www.w3.org/1999/xhtml" xml:lang="en">
 <head>
     <title>
-        <%= "Order Entry" %>
+        Order Entry
     </title>
     <meta name="viewport" content="width=device-width; initial-scale=1.0; maximum-scale=1.0; user-scalable=no;" />
     <%=strCSS%>   
