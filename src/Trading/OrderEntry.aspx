@@ -260,7 +260,7 @@
                             <%=strSyncMsg%>
                         </div>
                         <div id="divSync" runat="server" class="row" style="display: none;">
-                            <div id="Text1" runat="server" class="label flLtWd125 pL2 mT4">
+                            <div id="lblOtp2" runat="server" class="label flLtWd125 pL2 mT4">
                                 <%=strSyncOtpCaption%>
                             </div>
                             <div class="flLtWd150">
